@@ -61,11 +61,16 @@ namespace CYROTO.Tests
         [Fact]
         public void OpeningAMissingPortShowsAMessage()
         {
+            bool wasOpen = MainForm.serialPort1.IsOpen;
+            string port = Ui.Text(Ui.Main, "cB_PortName");
+            if (wasOpen) Ui.Click(Ui.Main, "SERIAL_OPEN");
             Ui.TakeMessages();
-            Ui.Run(() => Ui.Field<ComboBox>(Ui.Main, "cB_PortName").Text = "/dev/no-such-port");
+            Ui.Type(Ui.Main, "cB_PortName", "/dev/no-such-port");
             Ui.Click(Ui.Main, "SERIAL_OPEN");
             Assert.False(MainForm.serialPort1.IsOpen);
             Assert.Contains(Ui.TakeMessages(), m => m.StartsWith("打开串口失败") || m.StartsWith("Failed to open"));
+            Ui.Type(Ui.Main, "cB_PortName", port);
+            if (wasOpen) Ui.Click(Ui.Main, "SERIAL_OPEN");
         }
     }
 }

@@ -75,6 +75,11 @@ namespace CYROTO.Tests
             Run(() => Field<Button>(form, button).PerformClick());
         }
 
+        public static string Text(Control form, string name) { return Run(() => Field<Control>(form, name).Text); }
+        public static void Type(Control form, string name, string text) { Run(() => Field<Control>(form, name).Text = text); }
+        public static bool Checked(Control form, string name) { return Run(() => (bool)Field<Control>(form, name).GetType().GetProperty("Checked").GetValue(Field<Control>(form, name))); }
+        public static void Check(Control form, string name, bool value) { Run(() => Field<CheckBox>(form, name).Checked = value); }
+
         public static T Run<T>(Func<T> f) { return (T)Main.Invoke(f); }
         public static void Run(Action a) { Main.Invoke(a); }
         public static T Field<T>(object o, string name)
