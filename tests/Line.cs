@@ -12,7 +12,6 @@ namespace CYROTO.Tests
     public static class Line
     {
         public static Meter Meter;
-        public static readonly string Settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "meter.ini");
         static readonly object gate = new object();
 
         // Starts the line once; each call gives the meter the state of the settings file again.
@@ -27,14 +26,15 @@ namespace CYROTO.Tests
                     Process socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}/meter pty,raw,echo=0,link={0}/app", dir)) { UseShellExecute = false, RedirectStandardError = true });
                     AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
                     while (!File.Exists(dir + "/meter") || !File.Exists(dir + "/app")) Thread.Sleep(50);
-                    Meter = new Meter(Settings);
+                    Meter = new Meter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "meter.ini"));
                     Thread serve = new Thread(() => Meter.Serve(dir + "/meter")) { IsBackground = true };
                     serve.Start();
                     Ui.Run(() => Ui.Field<ComboBox>(Ui.Main, "cB_PortName").Text = dir + "/app");
                     Ui.Click(Ui.Main, "SERIAL_OPEN");
                     if (!MainForm.serialPort1.IsOpen) throw new InvalidOperationException(string.Join("\n", Ui.TakeMessages()));
                 }
-                Meter.Load(settings ?? Settings);
+                Meter.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings ?? "meter.ini"));
+                Meter.Unplugged = false;
                 Ui.Run(() => Ui.Field<ToolStripMenuItem>(Ui.Main, "MENU_ENGLISH").PerformClick());
                 Ui.TakeMessages();
                 return Meter;

@@ -18,6 +18,7 @@ namespace CYROTO.Stubs
     {
         public readonly Dictionary<string, string> State = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public readonly List<long[]> Events = new List<long[]>();
+        public bool Unplugged;   // no meter on the line: nothing is answered
         private bool mbusSelected;
         private int busyLeft;
         private byte lastOperation;
@@ -79,7 +80,7 @@ namespace CYROTO.Stubs
                     while ((frame = TakeFrame(buf)) != null)
                     {
                         Log("<- " + Hex(frame));
-                        Reply(port, Answer(frame));
+                        if (!Unplugged) Reply(port, Answer(frame));
                     }
                 }
             }

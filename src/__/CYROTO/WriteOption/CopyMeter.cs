@@ -204,7 +204,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                     tB_CM_SW_VER.Text = string.Format("{0:X2}{1:X2}", MainForm.recvbyte[66], MainForm.recvbyte[65]);
                     tB_CM_FC_VER.Text = string.Format("{0:X2}{1:X2}{2:X2}", MainForm.recvbyte[52], MainForm.recvbyte[51], MainForm.recvbyte[50]);
                     tB_CM_START_FLOW.Text = string.Format("{0:X}", (65536 * MainForm.recvbyte[61] + 256 * MainForm.recvbyte[60] + MainForm.recvbyte[59]));
-                    if (dn <= 40)
+                    if (dn <= 64)
                     {
                         tB_CM_FR_POINT1.Text = string.Format("{0:X}", (65536 * MainForm.recvbyte[70] + 256 * MainForm.recvbyte[69] + MainForm.recvbyte[68]));
                         tB_CM_FR_POINT2.Text = string.Format("{0:X}", (65536 * MainForm.recvbyte[73] + 256 * MainForm.recvbyte[72] + MainForm.recvbyte[71]));
@@ -412,7 +412,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
             //读出流量寄存器类型
             flag = false;
             Thread.Sleep(200);
-            if (dn <= 40)
+            if (dn <= 64)
             {
                 for (ushort i = 0; i < 3; i++)
                 {
@@ -1429,7 +1429,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                 }                    
                 else
                 {
-                    MessageBox.Show("Set Zero Value failure！", "Warning：");
+                    MessageBox.Show("Set Start Flow failure！", "Warning：");
                 }
                     
                 return false;
