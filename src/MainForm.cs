@@ -28,7 +28,7 @@ namespace CYROTO
             if (cB_PortName.Items.Count > 0)
                 cB_PortName.SelectedIndex = 0;
             cB_BaudRate.SelectedItem = "2400";
-            cB_Parity.SelectedItem = "Even";
+            cB_Parity.SelectedItem = "None";
             SwitchLanguage(LanguageSwitchFlag);
             //Mono不产生DataReceived事件，由接收线程把串口数据搬入recvbyte
             Thread receiveThread = new Thread(ReceiveLoop);

@@ -43,11 +43,28 @@ namespace CYROTO.Tests
             }
         }
 
-        // Closes every message box, on whichever thread showed it, and keeps its text.
+        // The path that the next file or folder dialog answers with (null: Cancel).
+        public static string DialogAnswer;
+
+        // Closes every message box, on whichever thread showed it, and keeps its text; answers dialogs.
         static void CloseBoxes()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (f.GetType().Name == "DialogForm" && f.Tag == null)
+                {
+                    f.Tag = "answered";
+                    CommonDialog dialog = Field<CommonDialog>(f, "owner");
+                    if (dialog is FileDialog && DialogAnswer != null)
+                    {
+                        Field<ComboBox>(dialog, "fileNameComboBox").Text = DialogAnswer;
+                        Field<Button>(dialog, "openSaveButton").PerformClick();
+                        continue;
+                    }
+                    if (dialog is FolderBrowserDialog) ((FolderBrowserDialog)dialog).SelectedPath = DialogAnswer;
+                    f.DialogResult = DialogAnswer == null ? DialogResult.Cancel : DialogResult.OK;
+                    continue;
+                }
                 if (!f.GetType().Name.Equals("MessageBoxForm") || f.Tag != null) continue;
                 f.Tag = "closing";
                 lock (Messages) Messages.Add(Field<string>(f, "msgbox_text"));

@@ -60,7 +60,14 @@ namespace CYROTO.Stubs
             using (FileStream port = new FileStream(device, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
             {
                 BlockingCollection<int> incoming = new BlockingCollection<int>();
-                Thread reader = new Thread(() => { int b; while ((b = port.ReadByte()) >= 0) incoming.Add(b); incoming.CompleteAdding(); });
+                Thread reader = new Thread(() =>
+                {
+                    byte[] chunk = new byte[256];
+                    int n;
+                    while ((n = port.Read(chunk, 0, chunk.Length)) > 0)
+                        for (int i = 0; i < n; i++) incoming.Add(chunk[i]);
+                    incoming.CompleteAdding();
+                });
                 reader.IsBackground = true;
                 reader.Start();
                 Log("SN " + State["SN"] + " listening on " + device);
@@ -68,7 +75,7 @@ namespace CYROTO.Stubs
                 while (!incoming.IsCompleted)
                 {
                     int b;
-                    if (incoming.TryTake(out b, 60)) { buf.Add((byte)b); }
+                    if (incoming.TryTake(out b, 200)) { buf.Add((byte)b); }
                     else if (buf.Count > 0)
                     {
                         // a pause ends what is not a frame: raw module text, or garbage
@@ -122,7 +129,7 @@ namespace CYROTO.Stubs
             if (f[1] != 0x10) return MBusSelect(f);
             if (!ForMe(f)) { Log("not addressed to this meter"); return null; }
             int control = f[9], di = f.Length > 12 ? f[11] << 8 | f[12] : 0;
-            bool allFF = f[6] == 0xFF && f[7] == 0xFF && f[8] == 0xFF;
+            bool toModule = f.Skip(2).Take(7).All(b => b == 0xFF);
             switch (control)
             {
                 case 0x1A: return ParameterBlock();
@@ -152,9 +159,9 @@ namespace CYROTO.Stubs
                 case 0x65:
                 case 0x66:
                     string text = Encoding.ASCII.GetString(f, 11, f[10]);
-                    if (allFF) return ModuleAnswer(text);
+                    if (toModule) return ModuleAnswer(text);
                     Log("wireless order " + text);
-                    return Frame(f, 14, r => r[11] = (byte)text[0]);
+                    return control == 0x65 ? null : Frame(f, 14, r => r[11] = (byte)text[0]);
                 case 0x68:
                     if (di == 0x901F) return Frame(f, 16, r => r[13] = (byte)Num("SelfCleaning"));
                     Set("SelfCleaning", f[13].ToString(), "self-cleaning");
