@@ -1204,6 +1204,7 @@ namespace CYROTO.ReadOption
 
                         ThreadStart ts = new ThreadStart(subAutoReadChData);
                         Thread AutoReadChDataSaveExcelT = new Thread(ts);
+                        AutoReadChDataSaveExcelT.IsBackground = true;     //窗口关闭时正在等待界面的线程不阻止程序退出
                         AutoReadChDataSaveExcelT.Start();
                     }
                 }
@@ -1241,7 +1242,7 @@ namespace CYROTO.ReadOption
 
         private void ChannInfor_FormClosed(object sender, FormClosedEventArgs e)
         {
-            
+            AutoReadFlag = false;     //关闭窗口时结束自动读取线程
         }
     }
 }
