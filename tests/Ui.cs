@@ -58,7 +58,7 @@ namespace CYROTO.Tests
                     if (dialog is FileDialog && DialogAnswer != null)
                     {
                         Field<ComboBox>(dialog, "fileNameComboBox").Text = DialogAnswer;
-                        Field<Button>(dialog, "openSaveButton").PerformClick();
+                        f.BeginInvoke(new Action(Field<Button>(dialog, "openSaveButton").PerformClick));
                         continue;
                     }
                     if (dialog is FolderBrowserDialog) ((FolderBrowserDialog)dialog).SelectedPath = DialogAnswer;

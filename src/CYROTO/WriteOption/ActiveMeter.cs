@@ -861,7 +861,7 @@ namespace CYROTO.WriteOption
                     this.dataGridView_CDK.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                     this.dataGridView_CDK.Columns[i].HeaderCell.Value = td.Rows[0][i].ToString();
                 }
-                this.dataGridView_CDK.Rows.Remove(this.dataGridView_CDK.Rows[0]);
+                td.Rows.RemoveAt(0);    //去掉表头行(经数据源删除, Mono的DataGridView删除绑定行时不删数据源)
                 //交替颜色
                 for (int i = 0; i < td.Rows.Count - 1; i++)
                 {
