@@ -75,7 +75,7 @@ namespace CYROTO.Stubs
                 while (!incoming.IsCompleted)
                 {
                     int b;
-                    if (incoming.TryTake(out b, 200)) { buf.Add((byte)b); }
+                    if (incoming.TryTake(out b, 200)) { if (!Unplugged) buf.Add((byte)b); }
                     else if (buf.Count > 0)
                     {
                         // a pause ends what is not a frame: raw module text, or garbage
@@ -87,7 +87,7 @@ namespace CYROTO.Stubs
                     while ((frame = TakeFrame(buf)) != null)
                     {
                         Log("<- " + Hex(frame));
-                        if (!Unplugged) Reply(port, Answer(frame));
+                        Reply(port, Answer(frame));
                     }
                 }
             }
@@ -235,7 +235,7 @@ namespace CYROTO.Stubs
 
         private byte[] ParameterBlock()
         {
-            byte[] r = Frame(new byte[] { 0x68, 0x10, 0, 0, 0, 0, 0x00, 0x11, 0x11, 0x9A, 0, 0x9A, 0x2F }, 85, p =>
+            return Frame(new byte[] { 0x68, 0x10, 0, 0, 0, 0, 0x00, 0x11, 0x11, 0x9A, 0, 0x9A, 0x2F }, 85, p =>
             {
                 PutSn(p, 2);
                 PutBcd(p, 14, Nums(State["ForwardCoefficients"]));
@@ -250,7 +250,6 @@ namespace CYROTO.Stubs
                 p[66] = (byte)(version >> 8);
                 PutBcd(p, 68, Nums(State["FlowPoints"]));
             });
-            return r;
         }
 
         private byte[] ZeroValues(byte[] f)
