@@ -12,4 +12,4 @@ if [ -n "$missing" ]; then
 fi
 [ "${1:-}" = "--deps" ] && exit 0
 gcc -shared -fPIC -o stubs/serial/libptyserial.so stubs/serial/ptyserial.c -ldl
-LD_PRELOAD=$PWD/stubs/serial/libptyserial.so xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/CYROTO.Tests.csproj
+LD_PRELOAD=$PWD/stubs/serial/libptyserial.so xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/CYROTO.Tests.csproj --blame-hang-timeout 5m --blame-hang-dump-type none

@@ -15,6 +15,7 @@ namespace CYROTO.ReadOption
         private delegate void textBoxWrite(TextBox myTextBox, String str);
         private delegate void checkBoxSet(CheckBox myCheckBox, Boolean flag);
         private static subThread_AutoReadChData subAutoReadChData;
+        private Thread AutoReadChDataSaveExcelT = null;
         public static ChannInfor ChannInfor_Static = null;
         private delegate void subThread_AutoReadChData();
 
@@ -1203,8 +1204,7 @@ namespace CYROTO.ReadOption
                         READ_COUNTER.Text = String.Format("{0:D}", AutoReadCounter);
 
                         ThreadStart ts = new ThreadStart(subAutoReadChData);
-                        Thread AutoReadChDataSaveExcelT = new Thread(ts);
-                        AutoReadChDataSaveExcelT.IsBackground = true;     //窗口关闭时正在等待界面的线程不阻止程序退出
+                        AutoReadChDataSaveExcelT = new Thread(ts);
                         AutoReadChDataSaveExcelT.Start();
                     }
                 }
@@ -1243,6 +1243,11 @@ namespace CYROTO.ReadOption
         private void ChannInfor_FormClosed(object sender, FormClosedEventArgs e)
         {
             AutoReadFlag = false;     //关闭窗口时结束自动读取线程
+            while (AutoReadChDataSaveExcelT != null && AutoReadChDataSaveExcelT.IsAlive)
+            {
+                Application.DoEvents();   //读取线程经界面线程写控件，等它在控件释放前结束
+                Thread.Sleep(10);
+            }
         }
     }
 }
