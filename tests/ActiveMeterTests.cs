@@ -38,7 +38,7 @@ namespace CYROTO.Tests
 
         string WaitForLog(string text)
         {
-            for (int i = 0; i < 150 && !Log().Contains(text); i++) Thread.Sleep(100);
+            Ui.WaitFor(() => Log().Contains(text), 15);
             return Log();
         }
 

@@ -24,11 +24,6 @@ namespace CYROTO.Tests
 
         public void Dispose() { Ui.Run(() => { if (!form.IsDisposed) form.Close(); }); }
 
-        static void WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(100);
-        }
-
         [Fact]
         public void ReadShowsEveryFieldWithItsUnitAndSign()
         {
@@ -51,9 +46,9 @@ namespace CYROTO.Tests
             Ui.Type(form, "FILE_PATH", dir);
             Ui.Type(form, "FILE_NAME", "m1");
             Ui.Click(form, "CHN_INF_AUTO_READ");
-            WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 2);
+            Ui.WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 2);
             Ui.Click(form, "CHN_INF_AUTO_READ");
-            WaitFor(() => Ui.Messages.Count > 0);
+            Ui.WaitFor(() => Ui.Messages.Count > 0);
             Assert.Equal(new[] { "Automatic reading of channel data stream ends!" }, Ui.TakeMessages());
             string[] rows = File.ReadAllLines(Path.Combine(dir, "m1_ChData.xls"));
             Assert.Equal(66, rows[0].Split('\t').Length);
@@ -90,7 +85,7 @@ namespace CYROTO.Tests
             Ui.Type(form, "FILE_PATH", dir);
             Ui.Type(form, "FILE_NAME", "m2");
             Ui.Click(form, "CHN_INF_AUTO_READ");
-            WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 1);
+            Ui.WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 1);
             Ui.Run(form.Close);
             Thread.Sleep(1500);
             Line.TakeFrames();

@@ -24,7 +24,7 @@ namespace CYROTO.Tests
             return string.Join("|", Ui.TakeMessages());
         }
 
-        string[] Texts(params string[] names) { return names.Select(n => Ui.Text(form, "tB_CM_" + n)).ToArray(); }
+        string[] Texts(params string[] names) { return Ui.Texts(form, names.Select(n => "tB_CM_" + n).ToArray()); }
 
         [Fact]
         public void GetOldParaShowsEveryFieldOfALargeMeter()

@@ -23,7 +23,7 @@ namespace CYROTO.Tests
 
         static string WaitForMessage()
         {
-            for (int i = 0; i < 100 && Ui.Messages.Count == 0; i++) Thread.Sleep(100);
+            Ui.WaitFor(() => Ui.Messages.Count > 0);
             return string.Join("|", Ui.TakeMessages());
         }
 
@@ -61,7 +61,7 @@ namespace CYROTO.Tests
         {
             Open("");
             Ui.Click(form, "EVENT_MODIFY_READ");
-            Assert.Equal(new[] { "12345678", "4", "2", "1" }, new[] { "EVENT_RECORDER_SN_TXT", "MODIFY_FACTOR", "MODIFY_TOTAL", "MODIFY_OTHER" }.Select(n => Ui.Text(form, n)));
+            Assert.Equal(new[] { "12345678", "4", "2", "1" }, Ui.Texts(form, "EVENT_RECORDER_SN_TXT", "MODIFY_FACTOR", "MODIFY_TOTAL", "MODIFY_OTHER"));
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace CYROTO.Tests
         public void ReadsAndSetsZeroValuesForOneAndFourChannels()
         {
             Assert.Contains("Zero value read successfully", Click("METER_READ_ZERO"));
-            Assert.Equal(new[] { "12", "-3", "5", "0" }, new[] { "tB_Zero0", "tB_Zero1", "tB_Zero2", "tB_Zero3" }.Select(n => Ui.Text(form, n)));
+            Assert.Equal(new[] { "12", "-3", "5", "0" }, Ui.Texts(form, "tB_Zero0", "tB_Zero1", "tB_Zero2", "tB_Zero3"));
 
             Ui.Type(form, "tB_Set_Zero0", "-7");
             Ui.Type(form, "tB_Set_Zero1", "");
@@ -94,10 +94,10 @@ namespace CYROTO.Tests
             Click("METER_READ_ZERO");
             Assert.Equal("-7", Ui.Text(form, "tB_Zero0"));
 
-            foreach (var z in new[] { "tB_Set_Zero0:1", "tB_Set_Zero1:22", "tB_Set_Zero2:-333", "tB_Set_Zero3:4" }) Ui.Type(form, z.Split(':')[0], z.Split(':')[1]);
+            Ui.TypeAll(form, "tB_Set_Zero0:1", "tB_Set_Zero1:22", "tB_Set_Zero2:-333", "tB_Set_Zero3:4");
             Assert.Contains("set successfully", Click("METER_SET_ZERO"));
             Click("METER_READ_ZERO");
-            Assert.Equal(new[] { "1", "22", "-333", "4" }, new[] { "tB_Zero0", "tB_Zero1", "tB_Zero2", "tB_Zero3" }.Select(n => Ui.Text(form, n)));
+            Assert.Equal(new[] { "1", "22", "-333", "4" }, Ui.Texts(form, "tB_Zero0", "tB_Zero1", "tB_Zero2", "tB_Zero3"));
         }
 
         [Fact]
@@ -217,21 +217,21 @@ namespace CYROTO.Tests
         {
             Ui.Run(() => Ui.Field<ComboBox>(form, "cB_Dir").SelectedIndex = 0);
             Assert.Contains("Forward Coeffi was read successfully", Click("READ_COEFFI"));
-            Assert.Equal(new[] { "1000", "1002", "1003" }, new[] { "tB_Q3", "tB_01_Q3", "tB_Q2" }.Select(n => Ui.Text(form, n)));
+            Assert.Equal(new[] { "1000", "1002", "1003" }, Ui.Texts(form, "tB_Q3", "tB_01_Q3", "tB_Q2"));
 
             Ui.Run(() => Ui.Field<ComboBox>(form, "cB_Model").SelectedIndex = 0);
-            foreach (var q in new[] { "tB_Q3:2000", "tB_01_Q3:2001", "tB_Q2:2002" }) Ui.Type(form, q.Split(':')[0], q.Split(':')[1]);
+            Ui.TypeAll(form, "tB_Q3:2000", "tB_01_Q3:2001", "tB_Q2:2002");
             Assert.Contains("coeffi set successfully", Click("WRITE_COEFFI"));
             Assert.Equal("2000 0 2001 2002 1004", meter.State["ForwardCoefficients"]);
 
             Ui.Run(() => Ui.Field<ComboBox>(form, "cB_Model").SelectedIndex = 1);
             Ui.Run(() => Ui.Field<ComboBox>(form, "cB_Dir").SelectedIndex = 1);
-            foreach (var q in new[] { "tB_Q3:3000", "tB_05_Q3:3001", "tB_01_Q3:3002", "tB_Q2:3003", "tB_Q1:3004" }) Ui.Type(form, q.Split(':')[0], q.Split(':')[1]);
+            Ui.TypeAll(form, "tB_Q3:3000", "tB_05_Q3:3001", "tB_01_Q3:3002", "tB_Q2:3003", "tB_Q1:3004");
             Assert.Contains("coeffi set successfully", Click("WRITE_COEFFI"));
             Assert.Equal("3000 3001 3002 3003 3004", meter.State["BackwardCoefficients"]);
             foreach (string q in new[] { "tB_Q3", "tB_05_Q3", "tB_01_Q3", "tB_Q2", "tB_Q1" }) Ui.Type(form, q, "");
             Assert.Contains("Backward Coeffi was read successfully", Click("READ_COEFFI"));
-            Assert.Equal(new[] { "3000", "3001", "3002", "3003", "3004" }, new[] { "tB_Q3", "tB_05_Q3", "tB_01_Q3", "tB_Q2", "tB_Q1" }.Select(n => Ui.Text(form, n)));
+            Assert.Equal(new[] { "3000", "3001", "3002", "3003", "3004" }, Ui.Texts(form, "tB_Q3", "tB_05_Q3", "tB_01_Q3", "tB_Q2", "tB_Q1"));
         }
 
         [Fact]
@@ -248,10 +248,10 @@ namespace CYROTO.Tests
         [Fact]
         public void The280WCalculatorsGiveTheInstallFactorAndTheNewCoefficient()
         {
-            foreach (var v in new[] { "tB_Factory_IRadius:40", "tB_Factory_SensorD:120", "tB_Factory_Coeffi:1000", "tB_Install_IRadius:50", "tB_Install_SensorD:100" }) Ui.Type(form, v.Split(':')[0], v.Split(':')[1]);
+            Ui.TypeAll(form, "tB_Factory_IRadius:40", "tB_Factory_SensorD:120", "tB_Factory_Coeffi:1000", "tB_Install_IRadius:50", "tB_Install_SensorD:100");
             Click("GET_INSTALL_FACTOR");
             Assert.Equal("533", Ui.Text(form, "tB_Install_Coeffi"));
-            foreach (var v in new[] { "tB_Standard_Value:10", "tB_280W_Value:12.5", "tB_Old_Coeffi_Value:1000" }) Ui.Type(form, v.Split(':')[0], v.Split(':')[1]);
+            Ui.TypeAll(form, "tB_Standard_Value:10", "tB_280W_Value:12.5", "tB_Old_Coeffi_Value:1000");
             Click("GET_NEW_COEFFI");
             Assert.Equal("1250", Ui.Text(form, "tB_New_Coeffi_Value"));
             Ui.Type(form, "tB_Old_Coeffi_Value", "99");

@@ -97,6 +97,19 @@ namespace CYROTO.Tests
         public static bool Checked(Control form, string name) { return Run(() => (bool)Field<Control>(form, name).GetType().GetProperty("Checked").GetValue(Field<Control>(form, name))); }
         public static void Check(Control form, string name, bool value) { Run(() => Field<CheckBox>(form, name).Checked = value); }
 
+        public static void TypeAll(Control form, params string[] nameValues)
+        {
+            foreach (string nv in nameValues) Type(form, nv.Split(':')[0], nv.Split(':')[1]);
+        }
+
+        public static string[] Texts(Control form, params string[] names) { return names.Select(n => Text(form, n)).ToArray(); }
+
+        // Polls until the condition holds or the time runs out.
+        public static void WaitFor(Func<bool> condition, int seconds = 10)
+        {
+            for (int i = 0; i < seconds * 10 && !condition(); i++) Thread.Sleep(100);
+        }
+
         public static T Run<T>(Func<T> f) { return (T)Main.Invoke(f); }
         public static void Run(Action a) { Main.Invoke(a); }
         public static T Field<T>(object o, string name)
