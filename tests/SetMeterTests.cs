@@ -92,7 +92,7 @@ namespace CYROTO.Tests
             Assert.Contains("set successfully", Click("METER_SET_ZERO"));
             Assert.Equal("-7", meter.State["ZeroValues"]);
             Click("METER_READ_ZERO");
-            Assert.Equal("-7", Ui.Text(form, "tB_Zero0"));
+            Assert.Equal(new[] { "-7", "", "", "" }, Ui.Texts(form, "tB_Zero0", "tB_Zero1", "tB_Zero2", "tB_Zero3"));
 
             Ui.TypeAll(form, "tB_Set_Zero0:1", "tB_Set_Zero1:22", "tB_Set_Zero2:-333", "tB_Set_Zero3:4");
             Assert.Contains("set successfully", Click("METER_SET_ZERO"));
@@ -210,6 +210,27 @@ namespace CYROTO.Tests
             Assert.Equal("250", Ui.Text(form, "cB_R"));
             Assert.Equal("2.5MPa", Ui.Text(form, "cB_BAR_Value"));
             Assert.True(Ui.Checked(form, "rB_01m3"));
+
+            // a small pipe, which has no pressure class, chosen while the pressure box is ticked
+            Ui.Run(() => Ui.Field<ComboBox>(form, "cB_DN").SelectedItem = "25");
+            Assert.Contains("switched successfully", Click("PIPE_SWITCH_SET"));
+            Assert.Equal("25", meter.State["DN"]);
+        }
+
+        [Fact]
+        public void ASmallPipesFirstReadShowsItsOwnFlowPointsAndSetsNewOnes()
+        {
+            Line.Start("small-meter.ini");
+            Ui.Type(form, "tB_SN", "20241040");
+            Assert.Contains("pipe switch information read successfully", Click("PIPE_SWITCH_READ"));
+            Assert.Equal(new[] { "40", "250", "16", "250", "2500" }, Ui.Texts(form, "cB_DN", "cB_R", "tB_FlowPoint1", "tB_FlowPoint2", "tB_FlowPoint3"));
+
+            Ui.TypeAll(form, "tB_FlowPoint1:20", "tB_FlowPoint2:300", "tB_FlowPoint3:3000");
+            Assert.Contains("switched successfully", Click("PIPE_SWITCH_SET"));
+            Assert.Equal("20 300 3000 0 0", meter.State["FlowPoints"]);
+            Ui.TypeAll(form, "tB_FlowPoint1:", "tB_FlowPoint2:", "tB_FlowPoint3:");
+            Click("PIPE_SWITCH_READ");
+            Assert.Equal(new[] { "20", "300", "3000" }, Ui.Texts(form, "tB_FlowPoint1", "tB_FlowPoint2", "tB_FlowPoint3"));
         }
 
         [Fact]

@@ -334,6 +334,7 @@ namespace CYROTO.WriteOption
             if (DN_val <= 40)
             {
                 meterBarFlag.Enabled = false;
+                meterBarFlag.Checked = false;
                 meterBarValue.Enabled = false;
                 meterBarValue.Text = "";
             }

@@ -353,6 +353,9 @@ namespace CYROTO.WriteOption
                         //解析通道0零点值
                         byte[] tempByte0 = new byte[4] { MainForm.recvbyte[13], MainForm.recvbyte[14], MainForm.recvbyte[15], MainForm.recvbyte[16] };
                         this.tB_Zero0.Text = String.Format("{0:f0}", BitConverter.ToSingle(tempByte0, 0));
+                        this.tB_Zero1.Text = "";
+                        this.tB_Zero2.Text = "";
+                        this.tB_Zero3.Text = "";
                     }
                     
                     if (MainForm.LanguageSwitchFlag == true)

@@ -141,6 +141,10 @@ namespace CYROTO.WriteOption //定义命名空间（引用该命名空间下的�
                         {
                             cB_R.Text = "500";
                         }
+                        //设置量程比会重填默认流量点，再写入读到的流量点
+                        tB_FlowPoint1.Text = String.Format("{0:X}", (0x010000 * MainForm.recvbyte[70]) + (0x0100 * MainForm.recvbyte[69]) + MainForm.recvbyte[68]);
+                        tB_FlowPoint2.Text = String.Format("{0:X}", (0x010000 * MainForm.recvbyte[73]) + (0x0100 * MainForm.recvbyte[72]) + MainForm.recvbyte[71]);
+                        tB_FlowPoint3.Text = String.Format("{0:X}", (0x010000 * MainForm.recvbyte[76]) + (0x0100 * MainForm.recvbyte[75]) + MainForm.recvbyte[74]);
                     }
                     else//模块多通道工作模式
                     {
