@@ -27,9 +27,9 @@ namespace CYROTO.Tests
             Ui.TakeMessages();
         }
 
-        void Import()
+        void Import(string file = "cdk.xls")
         {
-            Ui.DialogAnswer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "cdk.xls");
+            Ui.DialogAnswer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", file);
             Ui.Click(form, "AM_CDK_IMPORT");
             Ui.DialogAnswer = null;
         }
@@ -53,6 +53,20 @@ namespace CYROTO.Tests
             Assert.Equal(new[] { "12345678", "20241040", "87654321" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
             Assert.Equal(System.Drawing.Color.LightYellow, Ui.Run(() => grid.Rows[0].DefaultCellStyle.BackColor));
             Assert.NotEqual(System.Drawing.Color.LightYellow, Ui.Run(() => grid.Rows[1].DefaultCellStyle.BackColor));
+            Assert.Equal(System.Drawing.Color.LightYellow, Ui.Run(() => grid.Rows[2].DefaultCellStyle.BackColor));
+            Assert.Equal(2, Ui.Run(() => grid.CurrentCell.RowIndex));
+        }
+
+        [Fact]
+        public void AListOfOneMeterImportsWithoutAMessageAndActivatesIt()
+        {
+            Import("cdk-one.xls");
+            Assert.Empty(Ui.TakeMessages());
+            DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView_CDK");
+            Assert.Equal(new[] { "12345678" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+            Ui.Click(form, "AM_ACTIVE");
+            WaitForLog("Activation completed");
+            Assert.Equal("1", Line.Meter.State["Activated"]);
         }
 
         [Fact]

@@ -92,7 +92,7 @@ namespace System.Data.OleDb
             int columns = 0;
             foreach (string[] row in rows) columns = Math.Max(columns, row.Length);
             for (int i = dataTable.Columns.Count; i < columns; i++) dataTable.Columns.Add("F" + (i + 1), typeof(string));
-            foreach (string[] row in rows) dataTable.Rows.Add(row);
+            foreach (string[] row in rows) dataTable.Rows.Add(row).AcceptChanges();   // as AcceptChangesDuringFill: rows come in unchanged
             return rows.Count;
         }
     }

@@ -861,7 +861,7 @@ namespace CYROTO.WriteOption
                     this.dataGridView_CDK.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                     this.dataGridView_CDK.Columns[i].HeaderCell.Value = td.Rows[0][i].ToString();
                 }
-                td.Rows.RemoveAt(0);    //去掉表头行(经数据源删除, Mono的DataGridView删除绑定行时不删数据源)
+                td.Rows[0].Delete();    //去掉表头行(标记删除, td.Rows仍计此行, 与.NET删除绑定行相同)
                 //交替颜色
                 for (int i = 0; i < td.Rows.Count - 1; i++)
                 {
