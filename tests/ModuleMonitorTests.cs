@@ -46,6 +46,22 @@ namespace CYROTO.Tests
         }
 
         [Fact]
+        public void AnEditedOrderGoesOutAsEdited()
+        {
+            string[][] orders = new[] { "GPRS_ORDER|GPRS_ORDER_WR|AT+TIME=00020,00120,03-12:58:32;", "LTE_ORDER|LTE_ORDER_WR|NAT+TIME=00002,00010",
+                "NBIOT_ORDER|NB_ORDER_WR|NAT+PSM=ON", "LORAWAN_ORDER|LORAWAN_ORDER_WR|NAT+DN=80", "AMR_AMI_ORDER|AMR_AMI_ORDER_WR|PWR=16" }.Select(o => o.Split('|')).ToArray();
+            foreach (string[] o in orders)
+            {
+                Ui.Type(form, o[0], o[2]);
+                Ui.Click(form, o[1]);
+                Thread.Sleep(1300);
+            }
+            Assert.Empty(Ui.TakeMessages());
+            foreach (string[] o in orders)
+                Assert.Contains(o[2] + "\r\nOK", Monitor().Replace("\n", "\r\n").Replace("\r\r", "\r"));
+        }
+
+        [Fact]
         public void ClearEmptiesTheMonitorAndSaveWritesIt()
         {
             Ui.Click(form, "GPRS_ORDER_WR");

@@ -137,7 +137,7 @@ namespace CYROTO.ReadOption
             //如果串口已经打开
             else
             {
-                string orderTemp = GPRS_ORDER.SelectedItem.ToString();      //获取指令
+                string orderTemp = GPRS_ORDER.Text;      //获取指令
                 ushort ordelength = (ushort)orderTemp.Length;          //添加长度
                 byte[] temp1;
                 temp1 = new byte[orderTemp.Length];
@@ -194,7 +194,7 @@ namespace CYROTO.ReadOption
             //如果串口已经打开
             else
             {
-                string orderTemp = LTE_ORDER.SelectedItem.ToString();      //获取指令
+                string orderTemp = LTE_ORDER.Text;      //获取指令
                 ushort ordelength = (ushort)orderTemp.Length;          //添加长度
                 byte[] temp1; temp1 = new byte[orderTemp.Length];
                 //如果指令为空
@@ -250,7 +250,7 @@ namespace CYROTO.ReadOption
             //如果串口已经打开
             else
             {
-                string orderTemp = NBIOT_ORDER.SelectedItem.ToString();      //获取指令
+                string orderTemp = NBIOT_ORDER.Text;      //获取指令
                 ushort ordelength = (ushort)orderTemp.Length;          //添加长度
                 byte[] temp1; temp1 = new byte[orderTemp.Length];
                 //如果指令为空
@@ -315,7 +315,7 @@ namespace CYROTO.ReadOption
             //如果串口已经打开
             else
             {
-                string orderTemp = LORAWAN_ORDER.SelectedItem.ToString();      //获取指令
+                string orderTemp = LORAWAN_ORDER.Text;      //获取指令
                 ushort ordelength = (ushort)orderTemp.Length;          //添加长度
                 byte[] temp1; temp1 = new byte[orderTemp.Length];
                 if (orderTemp == "")
@@ -379,7 +379,7 @@ namespace CYROTO.ReadOption
             //如果串口已经打开
             else
             {
-                string orderTemp = AMR_AMI_ORDER.SelectedItem.ToString();      //获取指令
+                string orderTemp = AMR_AMI_ORDER.Text;      //获取指令
                 ushort ordelength = (ushort)orderTemp.Length;          //添加长度
                 byte[] temp1; temp1 = new byte[orderTemp.Length];
                 //如果指令为空
