@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -136,6 +137,10 @@ namespace CYROTO
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            //先关闭其他窗口，由它们的FormClosed结束各自的工作(如通道信息的自动读取)
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                if (form != this)
+                    form.Close();
             if (serialPort1.IsOpen)
                 serialPort1.Close();
         }

@@ -24,6 +24,15 @@ namespace CYROTO.Tests
 
         public void Dispose() { Ui.Run(() => { if (!form.IsDisposed) form.Close(); }); }
 
+        // Starts the auto-read, logging to the file "name" in the test's folder, and waits for that many reads.
+        void StartAutoRead(string name, int reads)
+        {
+            Ui.Type(form, "FILE_PATH", dir);
+            Ui.Type(form, "FILE_NAME", name);
+            Ui.Click(form, "CHN_INF_AUTO_READ");
+            Ui.WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= reads);
+        }
+
         [Fact]
         public void ReadShowsEveryFieldWithItsUnitAndSign()
         {
@@ -43,10 +52,7 @@ namespace CYROTO.Tests
         [Fact]
         public void AutoReadLogsEachReadUntilStop()
         {
-            Ui.Type(form, "FILE_PATH", dir);
-            Ui.Type(form, "FILE_NAME", "m1");
-            Ui.Click(form, "CHN_INF_AUTO_READ");
-            Ui.WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 2);
+            StartAutoRead("m1", 2);
             Ui.Click(form, "CHN_INF_AUTO_READ");
             Ui.WaitFor(() => Ui.Messages.Count > 0);
             Assert.Equal(new[] { "Automatic reading of channel data stream ends!" }, Ui.TakeMessages());
@@ -82,15 +88,25 @@ namespace CYROTO.Tests
         [Fact]
         public void ClosingTheWindowEndsTheAutoRead()
         {
-            Ui.Type(form, "FILE_PATH", dir);
-            Ui.Type(form, "FILE_NAME", "m2");
-            Ui.Click(form, "CHN_INF_AUTO_READ");
-            Ui.WaitFor(() => int.Parse(Ui.Text(form, "READ_COUNTER")) >= 1);
+            StartAutoRead("m2", 1);
             Ui.Run(form.Close);
             Thread.Sleep(1500);
             Line.TakeFrames();
             Thread.Sleep(1500);
             Assert.DoesNotContain("55 AA 00 AA 55", Line.TakeFrames());
+            Ui.TakeMessages();
+        }
+
+        [Fact]
+        public void ClosingTheMainWindowClosesThisOneAndEndsTheAutoRead()
+        {
+            StartAutoRead("m3", 1);
+            // the main window's closing handler, without closing the window that the other tests share
+            Ui.Run(() => typeof(MainForm).GetMethod("MainForm_FormClosing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Ui.Main, new object[] { Ui.Main, new FormClosingEventArgs(CloseReason.UserClosing, false) }));
+            Ui.Click(Ui.Main, "SERIAL_OPEN");
+            Assert.True(form.IsDisposed);
+            Assert.False(Ui.Field<Thread>(form, "AutoReadChDataSaveExcelT").IsAlive);
             Ui.TakeMessages();
         }
     }
