@@ -24,7 +24,8 @@ namespace CYROTO.Tests
                     string dir = Path.Combine(Path.GetTempPath(), "cyroto-test-" + Process.GetCurrentProcess().Id);
                     Directory.CreateDirectory(dir);
                     Process socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0}/meter pty,raw,echo=0,link={0}/app", dir)) { UseShellExecute = false, RedirectStandardError = true });
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
+                    // the tests run in an AppDomain of their own, which the test host unloads at the end (it raises no ProcessExit there)
+                    AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { socat.Kill(); } catch { } };
                     while (!File.Exists(dir + "/meter") || !File.Exists(dir + "/app")) Thread.Sleep(50);
                     Meter = new Meter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "meter.ini"));
                     Thread serve = new Thread(() => Meter.Serve(dir + "/meter")) { IsBackground = true };

@@ -1,5 +1,5 @@
 // Stand-in for the ultrasonic water meter (a device): it answers, on one end of a pseudo-terminal,
-// each request that the CYROTO windows send (shared/protocol.md) with the reply that their code
+// each request that the CYROTO windows send with the reply that their code
 // accepts. It keeps the meter's state, starting from a settings file (meter.ini); every value that
 // a request writes is stored and read back. It does not simulate measurement.
 // Usage: mono Meter.exe <settings file> <device>
@@ -355,7 +355,7 @@ namespace CYROTO.Stubs
             return Ack;
         }
 
-        // The 220-byte channel information, §4 of shared/protocol.md
+        // The 220-byte channel information, as ChannInfor reads it: name:offset:bytes, a sign byte first where bytes < 0
         private static readonly string[] ChannelFields =
         {
             "ChannelValid:3:1", "UpTof:7:4", "DnTof:23:4", "DTof:39:-4", "AvgDTof:59:-4", "FilDTof:64:-4", "TwoFilDTof:84:-4",
