@@ -57,7 +57,10 @@ namespace CYROTO.Stubs
 
         public void Serve(string device)
         {
-            using (FileStream port = new FileStream(device, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+            // replies go out through a stream of their own: the reader thread must not share a buffer
+            // with them (Mono buffers a one-byte write, and a concurrent read could flush it twice)
+            using (FileStream port = new FileStream(device, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            using (FileStream output = new FileStream(device, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
             {
                 BlockingCollection<int> incoming = new BlockingCollection<int>();
                 Thread reader = new Thread(() =>
@@ -79,7 +82,7 @@ namespace CYROTO.Stubs
                     else if (buf.Count > 0)
                     {
                         // a pause ends what is not a frame: raw module text, or garbage
-                        if (buf[0] != 0x68 && buf[0] != 0x10 && buf[0] != 0x55) Reply(port, ModuleAnswer(Encoding.ASCII.GetString(buf.ToArray())));
+                        if (buf[0] != 0x68 && buf[0] != 0x10 && buf[0] != 0x55) Reply(output, ModuleAnswer(Encoding.ASCII.GetString(buf.ToArray())));
                         else Log("dropped " + Hex(buf.ToArray()));
                         buf.Clear();
                     }
@@ -87,7 +90,7 @@ namespace CYROTO.Stubs
                     while ((frame = TakeFrame(buf)) != null)
                     {
                         Log("<- " + Hex(frame));
-                        Reply(port, Answer(frame));
+                        Reply(output, Answer(frame));
                     }
                 }
             }
