@@ -65,6 +65,18 @@ namespace CYROTO.Tests
         }
 
         [Fact]
+        public void ClosingThePortDuringTheAutoReadEndsItWithItsMessage()
+        {
+            StartAutoRead("m4", 1);
+            Ui.Click(Ui.Main, "SERIAL_OPEN");
+            Ui.WaitFor(() => Ui.Messages.Count > 0);
+            Ui.Click(Ui.Main, "SERIAL_OPEN");
+            Assert.Contains("Automatic reading of channel data stream failed", string.Join("|", Ui.TakeMessages()));
+            Assert.Equal("AutoRead", Ui.Text(form, "CHN_INF_AUTO_READ"));
+            Assert.True(Ui.Run(() => Ui.Field<Button>(form, "CHN_INF_READ").Enabled));
+        }
+
+        [Fact]
         public void ModifyPathSetsTheLogFolder()
         {
             Ui.DialogAnswer = dir;

@@ -33,10 +33,16 @@ namespace CYROTO.Tests
         {
             Ui.Type(form, "tB_Hex_F_Value", "C1480000");
             Ui.Click(form, "CONVERT_TO_FLOAT");
-            Assert.Equal("-12.50", Ui.Text(form, "tB_Float_Result"));
+            Assert.Equal("-12.5", Ui.Text(form, "tB_Float_Result"));
+            Ui.Type(form, "tB_Hex_F_Value", "3A83126F");
+            Ui.Click(form, "CONVERT_TO_FLOAT");
+            Assert.Equal("0.001", Ui.Text(form, "tB_Float_Result"));
             Ui.Type(form, "tB_Hex_D_Value", "400921FB54442D18");
             Ui.Click(form, "CONVERT_TO_DOUBLE");
-            Assert.Equal("3.14", Ui.Text(form, "tB_Float_Result"));
+            Assert.Equal(Math.PI, double.Parse(Ui.Text(form, "tB_Float_Result")));
+            Ui.Type(form, "tB_Hex_D_Value", "3F50624DD2F1A9FC");
+            Ui.Click(form, "CONVERT_TO_DOUBLE");
+            Assert.Equal("0.001", Ui.Text(form, "tB_Float_Result"));
         }
 
         [Fact]

@@ -231,6 +231,11 @@ namespace CYROTO.Tests
             Ui.TypeAll(form, "tB_FlowPoint1:", "tB_FlowPoint2:", "tB_FlowPoint3:");
             Click("PIPE_SWITCH_READ");
             Assert.Equal(new[] { "20", "300", "3000" }, Ui.Texts(form, "tB_FlowPoint1", "tB_FlowPoint2", "tB_FlowPoint3"));
+
+            // a meter whose first flow point is not set yet: no range ratio can be worked out
+            meter.State["FlowPoints"] = "0 250 2500 0 0";
+            Assert.Contains("pipe switch information read successfully", Click("PIPE_SWITCH_READ"));
+            Assert.Equal(new[] { "", "0", "250", "2500" }, Ui.Texts(form, "cB_R", "tB_FlowPoint1", "tB_FlowPoint2", "tB_FlowPoint3"));
         }
 
         [Fact]
@@ -253,6 +258,12 @@ namespace CYROTO.Tests
             foreach (string q in new[] { "tB_Q3", "tB_05_Q3", "tB_01_Q3", "tB_Q2", "tB_Q1" }) Ui.Type(form, q, "");
             Assert.Contains("Backward Coeffi was read successfully", Click("READ_COEFFI"));
             Assert.Equal(new[] { "3000", "3001", "3002", "3003", "3004" }, Ui.Texts(form, "tB_Q3", "tB_05_Q3", "tB_01_Q3", "tB_Q2", "tB_Q1"));
+
+            // five digits, but more than a 16-bit coefficient holds
+            Ui.Type(form, "tB_Q1", "70000");
+            Line.TakeFrames();
+            Assert.Contains("must be a positive integer of 4 to 5 digits", Click("WRITE_COEFFI"));
+            Assert.Equal("", Line.TakeFrames());
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace CYROTO.WriteOption
             if (MainForm.serialPort1.IsOpen)
             {
                 bool modelFlag = false;
-                Regex regex = new Regex(@"^[0-9]{4,5}$");//正则表达式，只允许输入数字
+                Regex regex = new Regex(@"^([0-9]{4}|[0-5][0-9]{4}|6[0-4][0-9]{3}|65[0-4][0-9]{2}|655[0-2][0-9]|6553[0-5])$");//正则表达式，只允许输入4~5位数字，且不超过65535(16位)
 
                 if (this.cB_Model.SelectedItem == this.cB_Model.Items[0])//Q1、Q2、Q3、0.1Q3、0.5Q3显示连接到一起
                 {

@@ -120,8 +120,12 @@ namespace CYROTO.WriteOption //定义命名空间（引用该命名空间下的�
                         tB_FlowPoint5.Text = "";
                         UInt32 flag_high = Convert.ToUInt32(tB_FlowPoint1.Text, 10);
                         UInt32 flag_low = Convert.ToUInt32(tB_FlowPoint3.Text, 10);
-                        UInt32 flag_temp = ((flag_low * 16) / (flag_high * 10));
-                        if (flag_temp < 250)
+                        UInt32 flag_temp = (flag_high == 0) ? 0 : ((flag_low * 16) / (flag_high * 10));
+                        if (flag_high == 0)//第一流量点为0(未设置)，量程比无从计算
+                        {
+                            cB_R.Text = "";
+                        }
+                        else if (flag_temp < 250)
                         {
                             cB_R.Text = "160";
                         }
@@ -740,7 +744,7 @@ namespace CYROTO.WriteOption //定义命名空间（引用该命名空间下的�
                     float install_iradius = Convert.ToSingle(tB_Install_IRadius.Text);
                     float install_sensord = Convert.ToSingle(tB_Install_SensorD.Text);
                     float install_coeffi = (factory_coeffi * ((factory_iradius * factory_iradius / factory_sensord) / (install_iradius * install_iradius / install_sensord)));
-                    tB_Install_Coeffi.Text = Convert.ToString((ushort)install_coeffi);
+                    tB_Install_Coeffi.Text = Convert.ToString((uint)install_coeffi);
                 }
             }
         }

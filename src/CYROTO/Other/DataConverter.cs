@@ -108,8 +108,8 @@ namespace CYROTO.Other
 		{
 			this.tB_Hex_F_Result.Text = "";
 			this.tB_Hex_D_Result.Text = "";
-			//定义一个正则对象：小数部分位数<=10位
-			Regex regex = new Regex(@"^-?[0-9]+(\.[0-9]{0,10})?$");
+			//定义一个正则对象：整数部分和小数部分位数<=10位
+			Regex regex = new Regex(@"^-?[0-9]{1,10}(\.[0-9]{0,10})?$");
 			//判断文本框中的输入是否满足正则规则
 			if (!regex.IsMatch(this.tB_Float_Value.Text))
 			{
@@ -155,7 +155,7 @@ namespace CYROTO.Other
 			{
 				uint tmp_f = Convert.ToUInt32(this.tB_Hex_F_Value.Text, 16);
 				byte[] bytes_f = { (byte)(tmp_f & 0xFF), (byte)(tmp_f >> 8 & 0xFF), (byte)(tmp_f >> 16 & 0xFF), (byte)(tmp_f >> 24 & 0xFF) };
-				this.tB_Float_Result.Text = string.Format("{0:f}", BitConverter.ToSingle(bytes_f, 0));
+				this.tB_Float_Result.Text = string.Format("{0:R}", BitConverter.ToSingle(bytes_f, 0));
 			}
 		}
 		//16进制转浮点数事件(双精度)
@@ -180,7 +180,7 @@ namespace CYROTO.Other
 			{
 				ulong tmp_d = Convert.ToUInt64(this.tB_Hex_D_Value.Text, 16);
 				byte[] bytes_d = { (byte)(tmp_d & 0xFF), (byte)(tmp_d >> 8 & 0xFF), (byte)(tmp_d >> 16 & 0xFF), (byte)(tmp_d >> 24 & 0xFF), (byte)(tmp_d >> 32 & 0xFF), (byte)(tmp_d >> 40 & 0xFF), (byte)(tmp_d >> 48 & 0xFF), (byte)(tmp_d >> 56 & 0xFF) };
-				this.tB_Float_Result.Text = string.Format("{0:f}", BitConverter.ToDouble(bytes_d, 0));
+				this.tB_Float_Result.Text = string.Format("{0:R}", BitConverter.ToDouble(bytes_d, 0));
 			}
 		}
 		/// <summary>

@@ -1097,6 +1097,7 @@ namespace CYROTO.ReadOption
                         workbook.Close(false, missing, missing);
                         workbook = null;
                         excelApp.Quit();
+                        AutoReadFailed();
                         return;
                     }
                 }
@@ -1112,7 +1113,25 @@ namespace CYROTO.ReadOption
                 }
             }
             catch
-            { }
+            {
+                AutoReadFailed();
+            }
+        }
+
+        /// <summary>
+        /// 自动读取线程出错结束：按键恢复为自动读取，并提示
+        /// </summary>
+        private void AutoReadFailed()
+        {
+            try
+            {
+                Invoke(new MethodInvoker(() => { if (AutoReadFlag) CHN_INF_AUTO_READ_Click(this, EventArgs.Empty); }));
+            }
+            catch { };
+            if (MainForm.LanguageSwitchFlag)
+                MessageBox.Show("自动读取通道数据流出错，已停止！", "错误：");
+            else
+                MessageBox.Show("Automatic reading of channel data stream failed and has stopped!", "Error：");
         }
 
         private void CHN_MODIFY_PATH_Click(object sender, EventArgs e)
