@@ -287,7 +287,7 @@ namespace CYROTO.WriteOption
                     CDK[0] = dataGridView_CDK.Rows[i].Cells[1].Value.ToString();
 
                    //CDK有效性检测
-                    Regex myReg = new Regex("^[a-zA-Z0-9]{32}$");
+                    Regex myReg = new Regex("^[a-fA-F0-9]{32}$");
                     if (myReg.IsMatch(CDK[0]) == false)
                     {
                         if (MainForm.LanguageSwitchFlag == true)
@@ -781,6 +781,18 @@ namespace CYROTO.WriteOption
             }
             catch (Exception ex)
             {
+                //线程出错结束：恢复为未激活状态
+                activeTaskFlag = false;
+                try
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        this.AM_SHEET_NAME.Enabled = true;
+                        this.AM_CDK_IMPORT.Enabled = true;
+                        this.AM_ACTIVE.Text = MainForm.LanguageSwitchFlag ? "激活" : "Active";
+                    }));
+                }
+                catch { }
                 MessageBox.Show(ex.Message);
             }
         }

@@ -637,7 +637,7 @@ namespace CYROTO.ReadOption
             }
             if (sa.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter writer = new StreamWriter(sa.FileName, true);
+                StreamWriter writer = new StreamWriter(sa.FileName, false);
                 writer.Write(moduleMonitor_richTextBox.Text);
                 writer.Close();
                 //如果汉英选择为中文

@@ -241,8 +241,9 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                         tB_CM_CHN.Text = "1";
                         UInt32 fr_point1 = Convert.ToUInt32(tB_CM_FR_POINT1.Text, 10);
                         UInt32 fr_point3 = Convert.ToUInt32(tB_CM_FR_POINT3.Text, 10);
-                        UInt32 r = (fr_point3 * 16) / (fr_point1 * 10);
-                        if (r < 250) tB_CM_R.Text = "160";
+                        UInt32 r = (fr_point1 == 0) ? 0 : (fr_point3 * 16) / (fr_point1 * 10);
+                        if (fr_point1 == 0) tB_CM_R.Text = "Unknown";  //第一流量点为0，量程比无从计算
+                        else if (r < 250) tB_CM_R.Text = "160";
                         else if (r < 315) tB_CM_R.Text = "250";
                         else if (r < 400) tB_CM_R.Text = "315";
                         else if (r < 500) tB_CM_R.Text = "400";

@@ -83,7 +83,7 @@ namespace CYROTO.ReadOption
                 dataGridView_Recorder.Columns[2].HeaderText = "地址";
                 dataGridView_Recorder.Columns[3].HeaderText = "事件名";
                 dataGridView_Recorder.Columns[4].HeaderText = "操作次数";
-                indexRecorder = dataGridView_Recorder.DisplayedRowCount(false);
+                indexRecorder = dataGridView_Recorder.Rows.Count;
                 if (indexRecorder > 0)
                 {
                     for (UInt16 i = 0; i < indexRecorder; i++)
@@ -122,7 +122,7 @@ namespace CYROTO.ReadOption
                 dataGridView_Recorder.Columns[2].HeaderText = "Addr";
                 dataGridView_Recorder.Columns[3].HeaderText = "EventName";
                 dataGridView_Recorder.Columns[4].HeaderText = "OptionNumb";
-                indexRecorder = dataGridView_Recorder.DisplayedRowCount(false);
+                indexRecorder = dataGridView_Recorder.Rows.Count;
                 if (indexRecorder > 0)
                 {
                     for (UInt16 i = 0; i < indexRecorder; i++)
@@ -182,10 +182,13 @@ namespace CYROTO.ReadOption
                 String msg;
                 msg = value.ToString() + "%";
                 proBar.Value = value;
-                Font sysfont = new Font("宋体", 12F, FontStyle.Regular);//创建字体
-                PointF proPoint = new PointF(6, 66);
-                this.Recorder_Option_Box.CreateGraphics().Clear(Recorder_Option_Box.BackColor);//清除上次显示的进度
-                this.Recorder_Option_Box.CreateGraphics().DrawString(msg, sysfont, Brushes.Black, proPoint);//显示进度文本
+                using (Font sysfont = new Font("宋体", 12F, FontStyle.Regular))//创建字体
+                using (Graphics graphics = this.Recorder_Option_Box.CreateGraphics())
+                {
+                    PointF proPoint = new PointF(6, 66);
+                    graphics.Clear(Recorder_Option_Box.BackColor);//清除上次显示的进度
+                    graphics.DrawString(msg, sysfont, Brushes.Black, proPoint);//显示进度文本
+                }
             }
         }
         //用于更改button可写性
