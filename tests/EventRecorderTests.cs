@@ -57,6 +57,20 @@ namespace CYROTO.Tests
         }
 
         [Fact]
+        public void ClosingThePortEndsARead()
+        {
+            meter.Unplugged = true;
+            Open("12345678");
+            Ui.Click(form, "EVENT_RECORDER_READ");
+            Thread.Sleep(500);
+            Ui.Click(Ui.Main, "SERIAL_OPEN");
+            string message = WaitForMessage();
+            Ui.Click(Ui.Main, "SERIAL_OPEN");
+            Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", message);
+            Assert.True(Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
+        }
+
+        [Fact]
         public void ModifyRecorderReadShowsTheCountersAndTheSn()
         {
             Open("");

@@ -369,7 +369,15 @@ namespace CYROTO.ReadOption
                             sendbyte[16] = 0x16;
                             MainForm.sendDataBuffDisp(true, sendbyte, sendbyte.Length);
                             MainForm.recvbytelength = 0;
-                            MainForm.serialPort1.Write(sendbyte, 0, sendbyte.Length);
+                            try
+                            {
+                                MainForm.serialPort1.Write(sendbyte, 0, sendbyte.Length);
+                            }
+                            catch//串口已关闭等，发送失败则结束读取
+                            {
+                                StopReadRecorder();
+                                return;
+                            }
                             MainForm.waitRcvAck(MainForm.msDelayTimer, MainForm.delayCycle);
                             failNum++;
                             if (MainForm.recvbytelength == 27)
