@@ -73,6 +73,7 @@ namespace CYROTO.Tests
             Ui.Click(Ui.Main, "SERIAL_OPEN");
             Assert.Contains("Automatic reading of channel data stream failed", string.Join("|", Ui.TakeMessages()));
             Assert.Equal("AutoRead", Ui.Text(form, "CHN_INF_AUTO_READ"));
+            Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(form, "CHN_INF_READ").Enabled));
             Assert.True(Ui.Run(() => Ui.Field<Button>(form, "CHN_INF_READ").Enabled));
         }
 

@@ -53,6 +53,8 @@ namespace CYROTO.Tests
             Thread.Sleep(500);
             Ui.Click(form, "EVENT_RECORDER_STOP");
             Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", WaitForMessage());
+            // the worker's message box keeps the windows disabled until it has closed
+            Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
             Assert.True(Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
         }
 
@@ -67,6 +69,7 @@ namespace CYROTO.Tests
             string message = WaitForMessage();
             Ui.Click(Ui.Main, "SERIAL_OPEN");
             Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", message);
+            Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
             Assert.True(Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
         }
 

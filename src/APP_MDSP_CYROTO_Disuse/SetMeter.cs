@@ -22,9 +22,9 @@ namespace CYROTO.WriteOption
                                 && regex.IsMatch(this.tB_Q3.Text)) == false)
                         {
                             if (MainForm.LanguageSwitchFlag == true)
-                                MessageBox.Show("Q2、0.1Q3、Q3的系数值必须是4~5位数的正整数！", "警告：");
+                                MessageBox.Show("Q2、0.1Q3、Q3的系数值必须是4~5位数的正整数(不超过65535)！", "警告：");
                             else
-                                MessageBox.Show("The coeffi of Q2, 0.1Q3, and Q3 must be a positive integer of 4 to 5 digits！", "Warning：");
+                                MessageBox.Show("The coeffi of Q2, 0.1Q3, and Q3 must be a positive integer of 4 to 5 digits (at most 65535)！", "Warning：");
                             return;
                         }
                     }
@@ -48,9 +48,9 @@ namespace CYROTO.WriteOption
                                 && regex.IsMatch(this.tB_Q3.Text)) == false)
                         {
                             if (MainForm.LanguageSwitchFlag == true)
-                                MessageBox.Show("Q1、Q2、0.1Q3、0.5Q3、Q3的系数值必须是4~5位数的正整数！", "警告：");
+                                MessageBox.Show("Q1、Q2、0.1Q3、0.5Q3、Q3的系数值必须是4~5位数的正整数(不超过65535)！", "警告：");
                             else
-                                MessageBox.Show("The coeffi of Q1,Q2,0.1Q3,0.5Q3,Q3 must be a positive integer of 4 to 5 digits！", "Warning：");
+                                MessageBox.Show("The coeffi of Q1,Q2,0.1Q3,0.5Q3,Q3 must be a positive integer of 4 to 5 digits (at most 65535)！", "Warning：");
                             return;
                         }
                     }
