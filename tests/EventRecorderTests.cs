@@ -44,33 +44,32 @@ namespace CYROTO.Tests
             Assert.Equal(new[] { "2025-4-20 10:0", "216", "220", "Other", "19" }, rows[22]);
         }
 
-        [Fact]
-        public void StopInterruptsARead()
+        // Starts a read from an unplugged meter and interrupts it; the read must end with its totals and Read enabled again.
+        void InterruptAnUnpluggedRead(Action interrupt, Action afterwards)
         {
             meter.Unplugged = true;
             Open("12345678");
             Ui.Click(form, "EVENT_RECORDER_READ");
             Thread.Sleep(500);
-            Ui.Click(form, "EVENT_RECORDER_STOP");
-            Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", WaitForMessage());
+            interrupt();
+            string message = WaitForMessage();
+            afterwards();
+            Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", message);
             // the worker's message box keeps the windows disabled until it has closed
             Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
             Assert.True(Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
         }
 
         [Fact]
+        public void StopInterruptsARead()
+        {
+            InterruptAnUnpluggedRead(() => Ui.Click(form, "EVENT_RECORDER_STOP"), () => { });
+        }
+
+        [Fact]
         public void ClosingThePortEndsARead()
         {
-            meter.Unplugged = true;
-            Open("12345678");
-            Ui.Click(form, "EVENT_RECORDER_READ");
-            Thread.Sleep(500);
-            Ui.Click(Ui.Main, "SERIAL_OPEN");
-            string message = WaitForMessage();
-            Ui.Click(Ui.Main, "SERIAL_OPEN");
-            Assert.Equal("Read Report Total = 50,Read Valid Report Total = 0", message);
-            Ui.WaitFor(() => Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
-            Assert.True(Ui.Run(() => Ui.Field<Button>(form, "EVENT_RECORDER_READ").Enabled));
+            InterruptAnUnpluggedRead(() => Ui.Click(Ui.Main, "SERIAL_OPEN"), () => Ui.Click(Ui.Main, "SERIAL_OPEN"));
         }
 
         [Fact]
