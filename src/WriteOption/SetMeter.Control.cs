@@ -17,8 +17,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -26,11 +26,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -75,8 +75,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -84,11 +84,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -135,8 +135,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -144,11 +144,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -195,8 +195,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -204,11 +204,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -255,8 +255,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -264,11 +264,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -314,8 +314,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -323,11 +323,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -373,8 +373,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -382,11 +382,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0xFF;
@@ -427,8 +427,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -436,11 +436,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0xFF;
@@ -482,8 +482,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -491,11 +491,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -540,8 +540,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -549,11 +549,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;
@@ -598,8 +598,8 @@ namespace CYROTO {
                         sendbyte [4] = 0xff;
                         sendbyte [5] = 0xff;
                     } else {
-                        Regex requre = new Regex("^[0-9]{8}$");
-                        if (!requre.IsMatch(tB_SN.Text)) {
+                        Regex regexSn = new Regex("^[0-9]{8}$");
+                        if (!regexSn.IsMatch(tB_SN.Text)) {
                             if (MainForm.LanguageSwitchFlag) {
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
                             } else {
@@ -607,11 +607,11 @@ namespace CYROTO {
                             }
                             return;
                         } else {
-                            uint num = Convert.ToUInt32(tB_SN.Text, 16);
-                            sendbyte [2] = (byte) ((num >> 24) & 0xFF);
-                            sendbyte [3] = (byte) ((num >> 16) & 0xFF);
-                            sendbyte [4] = (byte) ((num >> 8) & 0xFF);
-                            sendbyte [5] = (byte) (num & 0xFF);
+                            uint meterNumber = Convert.ToUInt32(tB_SN.Text, 16);
+                            sendbyte [2] = (byte) ((meterNumber >> 24) & 0xFF);
+                            sendbyte [3] = (byte) ((meterNumber >> 16) & 0xFF);
+                            sendbyte [4] = (byte) ((meterNumber >> 8) & 0xFF);
+                            sendbyte [5] = (byte) (meterNumber & 0xFF);
                         }
                     }
                     sendbyte [6] = 0x00;

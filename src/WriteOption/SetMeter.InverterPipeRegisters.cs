@@ -335,8 +335,8 @@ namespace CYROTO.WriteOption
         {
             if (MainForm.serialPort1.IsOpen == true)
             {
-                Regex regexSnl = new Regex(@"^[0-9]{2,4}$");         //正则表达式校验:2~4个0-9之间的数字。
-                if (!regexSnl.IsMatch(tB_IRadius.Text))
+                Regex regexValue = new Regex(@"^[0-9]{2,4}$");         //正则表达式校验:2~4个0-9之间的数字。
+                if (!regexValue.IsMatch(tB_IRadius.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {
@@ -349,7 +349,7 @@ namespace CYROTO.WriteOption
                     return;
                 }
 
-                if (!regexSnl.IsMatch(tB_SensorD.Text))
+                if (!regexValue.IsMatch(tB_SensorD.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {
@@ -465,8 +465,8 @@ namespace CYROTO.WriteOption
         {
             if (MainForm.serialPort1.IsOpen == true)
             {
-                Regex regexSnl = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
-                if (!regexSnl.IsMatch(tB_REG0.Text))
+                Regex regexValue = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
+                if (!regexValue.IsMatch(tB_REG0.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {
@@ -568,8 +568,8 @@ namespace CYROTO.WriteOption
         {
             if (MainForm.serialPort1.IsOpen == true)
             {
-                Regex regexSnl = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
-                if (!regexSnl.IsMatch(tB_REG1.Text))
+                Regex regexValue = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
+                if (!regexValue.IsMatch(tB_REG1.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {
@@ -672,8 +672,8 @@ namespace CYROTO.WriteOption
         {
             if (MainForm.serialPort1.IsOpen == true)
             {
-                Regex regexSnl = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
-                if (!regexSnl.IsMatch(tB_REG2.Text))
+                Regex regexValue = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
+                if (!regexValue.IsMatch(tB_REG2.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {
@@ -775,8 +775,8 @@ namespace CYROTO.WriteOption
         {
             if (MainForm.serialPort1.IsOpen == true)
             {
-                Regex regexSnl = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
-                if (!regexSnl.IsMatch(tB_REG3.Text))
+                Regex regexValue = new Regex(@"^[a-fA-F0-9]{8}$");         //正则表达式校验:8位十六进制字符。
+                if (!regexValue.IsMatch(tB_REG3.Text))
                 {
                     if (MainForm.LanguageSwitchFlag)
                     {

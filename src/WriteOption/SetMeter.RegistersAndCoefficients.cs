@@ -34,8 +34,8 @@ namespace CYROTO.WriteOption
                     }
                     else
                     {
-                        Regex hexRegularExpression = new Regex("^[0-9]{8}$");
-                        if (!hexRegularExpression.IsMatch(tB_SN.Text))
+                        Regex snRegularExpression = new Regex("^[0-9]{8}$");
+                        if (!snRegularExpression.IsMatch(tB_SN.Text))
                         {
                             if (MainForm.LanguageSwitchFlag)
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
@@ -131,8 +131,8 @@ namespace CYROTO.WriteOption
                     }
                     else
                     {
-                        Regex hexRegularExpression = new Regex("^[0-9]{8}$");
-                        if (!hexRegularExpression.IsMatch(tB_SN.Text))
+                        Regex snRegularExpression = new Regex("^[0-9]{8}$");
+                        if (!snRegularExpression.IsMatch(tB_SN.Text))
                         {
                             if (MainForm.LanguageSwitchFlag)
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
@@ -228,8 +228,8 @@ namespace CYROTO.WriteOption
                     }
                     else
                     {
-                        Regex hexRegularExpression = new Regex("^[0-9]{8}$");
-                        if (!hexRegularExpression.IsMatch(tB_SN.Text))
+                        Regex snRegularExpression = new Regex("^[0-9]{8}$");
+                        if (!snRegularExpression.IsMatch(tB_SN.Text))
                         {
                             if (MainForm.LanguageSwitchFlag)
                                 MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
@@ -321,8 +321,8 @@ namespace CYROTO.WriteOption
                 }
                 else
                 {
-                    Regex hexRegularExpression = new Regex("^[0-9]{8}$");
-                    if (!hexRegularExpression.IsMatch(tB_SN.Text))
+                    Regex snRegularExpression = new Regex("^[0-9]{8}$");
+                    if (!snRegularExpression.IsMatch(tB_SN.Text))
                     {
                         if (MainForm.LanguageSwitchFlag)
                             MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
@@ -432,8 +432,8 @@ namespace CYROTO.WriteOption
                 }
                 else
                 {
-                    Regex hexRegularExpression = new Regex("^[0-9]{8}$");
-                    if (!hexRegularExpression.IsMatch(tB_SN.Text))
+                    Regex snRegularExpression = new Regex("^[0-9]{8}$");
+                    if (!snRegularExpression.IsMatch(tB_SN.Text))
                     {
                         if (MainForm.LanguageSwitchFlag)
                             MessageBox.Show("当前表号必须是8位数的正整数！", "警告：");
