@@ -68,8 +68,8 @@ namespace CYROTO.WriteOption
                     sendbyte[15] = (byte)(USM_REG4 >> 8);
                     sendbyte[16] = (byte)(USM_REG4);
 
-                    sendbyte[17] = (byte)MainForm.CheckSum(sendbyte, 0, 16);
-                    sendbyte[18] = (byte)0X16;
+                    sendbyte[17] = MainForm.CheckSum(sendbyte, 0, 16);
+                    sendbyte[18] = 0X16;
 
                     MainForm.sendDataBuffDisp(true, sendbyte, sendbyte.Length);
 
@@ -165,8 +165,8 @@ namespace CYROTO.WriteOption
                     sendbyte[15] = (byte)(USM_REG5 >> 8);
                     sendbyte[16] = (byte)(USM_REG5);
 
-                    sendbyte[17] = (byte)MainForm.CheckSum(sendbyte, 0, 16);
-                    sendbyte[18] = (byte)0X16;
+                    sendbyte[17] = MainForm.CheckSum(sendbyte, 0, 16);
+                    sendbyte[18] = 0X16;
 
                     MainForm.sendDataBuffDisp(true, sendbyte, sendbyte.Length);
 
@@ -262,8 +262,8 @@ namespace CYROTO.WriteOption
                     sendbyte[15] = (byte)(USM_REG6 >> 8);
                     sendbyte[16] = (byte)(USM_REG6);
 
-                    sendbyte[17] = (byte)MainForm.CheckSum(sendbyte, 0, 16);
-                    sendbyte[18] = (byte)0X16;
+                    sendbyte[17] = MainForm.CheckSum(sendbyte, 0, 16);
+                    sendbyte[18] = 0X16;
 
                     MainForm.sendDataBuffDisp(true, sendbyte, sendbyte.Length);
 
@@ -354,8 +354,8 @@ namespace CYROTO.WriteOption
                 sendbyte[15] = 0x00;
                 sendbyte[16] = 0x00;
 
-                sendbyte[17] = (byte)MainForm.CheckSum(sendbyte, 0, 16);
-                sendbyte[18] = (byte)0X16;
+                sendbyte[17] = MainForm.CheckSum(sendbyte, 0, 16);
+                sendbyte[18] = 0X16;
 
                 MainForm.sendDataBuffDisp(true, sendbyte, sendbyte.Length);
 
@@ -461,8 +461,8 @@ namespace CYROTO.WriteOption
                 sendbyte[12] = 0X2F;
                 sendbyte[13] = 0X00;
 
-                sendbyte[14] = (byte)MainForm.CheckSum(sendbyte, 0, 13);
-                sendbyte[15] = (byte)0X16;
+                sendbyte[14] = MainForm.CheckSum(sendbyte, 0, 13);
+                sendbyte[15] = 0X16;
                 MainForm.sendDataBuffDisp(true, sendbyte, 16);
 
                 MainForm.recvbytelength = 0;

@@ -281,11 +281,11 @@ namespace CYROTO.WriteOption
 
                 this.gB_ModifyCoeffi.Text = "修改系数";
                 this.label_Model.Text = "型号";
-                this.cB_Model.Items[0] = (object)"普通水表";
-                this.cB_Model.Items[1] = (object)"插入式水表";
+                this.cB_Model.Items[0] = "普通水表";
+                this.cB_Model.Items[1] = "插入式水表";
                 this.label_Dir.Text = "方向";
-                this.cB_Dir.Items[0] = (object)"正向";
-                this.cB_Dir.Items[1] = (object)"反向";
+                this.cB_Dir.Items[0] = "正向";
+                this.cB_Dir.Items[1] = "反向";
                 this.label_Q1.Text = "Q1";
                 this.label_Q2.Text = "Q2";
                 this.label_01_Q3.Text = "0.1Q3";
@@ -402,11 +402,11 @@ namespace CYROTO.WriteOption
 
                 this.gB_ModifyCoeffi.Text = "Modify Coeffi";
                 this.label_Model.Text = "Model";
-                this.cB_Model.Items[0] = (object)"280W-S/C/R";
-                this.cB_Model.Items[1] = (object)"280W-X";
+                this.cB_Model.Items[0] = "280W-S/C/R";
+                this.cB_Model.Items[1] = "280W-X";
                 this.label_Dir.Text = "Dir";
-                this.cB_Dir.Items[0] = (object)"Forward";
-                this.cB_Dir.Items[1] = (object)"Backward";
+                this.cB_Dir.Items[0] = "Forward";
+                this.cB_Dir.Items[1] = "Backward";
                 this.label_Q1.Text = "Q1";
                 this.label_Q2.Text = "Q2";
                 this.label_01_Q3.Text = "0.1Q3";
@@ -546,9 +546,8 @@ namespace CYROTO.WriteOption
                     }
                     else
                     {
-                        bool f1 = reg1.IsMatch(tB_SN.Text);
                         //当前表号判断正则
-                        if (!f1)
+                        if (!reg1.IsMatch(tB_SN.Text))
                         {
                             if (MainForm.LanguageSwitchFlag)
                             {
@@ -652,9 +651,8 @@ namespace CYROTO.WriteOption
                 else
                 {
                     System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex(@"^[0-9]{8}$");
-                    bool f1 = reg1.IsMatch(tB_SN.Text);
                     //当前表号判断正则
-                    if (!f1)
+                    if (!reg1.IsMatch(tB_SN.Text))
                     {
                         if (MainForm.LanguageSwitchFlag)
                         {
