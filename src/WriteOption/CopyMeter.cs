@@ -1104,7 +1104,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
             Thread.Sleep(200);
             for (ushort i = 0; i < 3; i++)
             {
-                bool modelFlag = false;
+                bool isSetFiveCoeffi_Flag = false;
                 //加载参数
                 Regex r = new Regex(@"^[0-9]{4,5}$");
                 UInt16 dn = Convert.ToUInt16(tB_CM_DN.Text, 16);
@@ -1137,7 +1137,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                         }
                         return false;
                     }
-                    modelFlag = false;
+                    isSetFiveCoeffi_Flag = false;
                 }
                 else
                 {
@@ -1155,7 +1155,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                             }
                             return false;
                         }
-                        modelFlag = false;
+                        isSetFiveCoeffi_Flag = false;
                     }
                     else if ((tB_CM_FACTOR1.Text != "") && (tB_CM_FACTOR2.Text != "") && (tB_CM_FACTOR3.Text != "") && (tB_CM_FACTOR4.Text != "") && (tB_CM_FACTOR5.Text != ""))
                     {
@@ -1171,7 +1171,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                             }
                             return false;
                         }
-                        modelFlag = true;
+                        isSetFiveCoeffi_Flag = true;
                     }
                     else
                     {
@@ -1186,7 +1186,7 @@ namespace CYROTO.WriteOption  //写拷贝表参数
                         return false;
                     }
                 }
-                if (!modelFlag)   //三个系数
+                if (!isSetFiveCoeffi_Flag)   //三个系数
                 {
                     sendbyte = new Byte[25] { 0x68, 0x10,         //广播命令
                                             0xFF,0xFF,0xFF,0xFF,  //表号
